@@ -1,7 +1,8 @@
 using System;
+using System.IO;
 using System.Text;
 using YFC.Client;
-using YFC.DataBase;
+using logSystem.Model;
 
 namespace logSystem.Comm
 {
@@ -56,6 +57,22 @@ namespace logSystem.Comm
         {
             一级部门 = 0,
             二级部门 = 1
+        }
+        /// <summary>
+        /// 凭证状态（0 为暂存，更新失败时退回到 0）
+        /// </summary>
+        public enum PZZT
+        {
+            暂存 = 0,
+            已提交 = 1
+        }
+        /// <summary>
+        /// 货单状态
+        /// </summary>
+        public enum HDZT
+        {
+            未核定 = 0,
+            已核定 = 1
         }
     }
 
@@ -159,9 +176,9 @@ namespace logSystem.Comm
         public Config()
         {
             // Every key lives in the same section of the file at iniPath; a missing key takes the
-            // default given here, so a fresh install points at a local server with the defaults
-            // shown.
-            DBType = Win32API.GetPrivateProfileString("系统配置", "DBType", "本地数据库", RuntimeEnv.getInstance().iniPath);
+            // default given here, so a fresh install uses the local database (the dbType name
+            // Access, which Program parses), with the server defaults shown kept for SystemSet.
+            DBType = Win32API.GetPrivateProfileString("系统配置", "DBType", "Access", RuntimeEnv.getInstance().iniPath);
             ServerName = Win32API.GetPrivateProfileString("系统配置", "server", "127.0.0.1", RuntimeEnv.getInstance().iniPath);
             DatabaseName = Win32API.GetPrivateProfileString("系统配置", "dataBase", "logistics", RuntimeEnv.getInstance().iniPath);
             UserID = Win32API.GetPrivateProfileString("系统配置", "user", "sa", RuntimeEnv.getInstance().iniPath);
@@ -191,6 +208,31 @@ namespace logSystem.Comm
                 return false;
             }
             return true;
+        }
+    }
+}
+
+namespace YFC.Client
+{
+    /// <summary>
+    /// 运行环境（单例）：数据库类型与连接串、程序目录、配置文件、服务器时间、当前用户、主窗口句柄
+    /// </summary>
+    public class RuntimeEnv
+    {
+        private static readonly RuntimeEnv instance = new RuntimeEnv();
+        public static RuntimeEnv getInstance() { return instance; }
+
+        public logSystem.Comm.PubEnum.dbType dbType;
+        public string connStr;
+        public string appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+        public string iniPath;
+        public DateTime serverTime;
+        public modelUsers curUser;
+        public IntPtr mdiFormHwnd;
+
+        private RuntimeEnv()
+        {
+            iniPath = Path.Combine(appPath, "logSystem.ini");
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using logSystem.Comm;
 using YFC;
 
 namespace logSystem.BLL
@@ -24,14 +25,14 @@ namespace logSystem.BLL
                   "'";
             try
             {
-                if (DBHelper.Helper.ExecuteCommand(sql) > 0)
+                if (YFC.DBHelper.Helper.ExecuteCommand(sql) > 0)
                 {
                     ///核定单
                     sql = "update [HD] set [HDZT]=" + (int)hdzt +
                           " where PZBH='" +
                           safePzbh +
                           "'";
-                    if (DBHelper.Helper.ExecuteCommand(sql) > 0)
+                    if (YFC.DBHelper.Helper.ExecuteCommand(sql) > 0)
                         return true;
                     else
                     {
@@ -40,7 +41,7 @@ namespace logSystem.BLL
                               " where PZBH='" +
                               safePzbh +
                               "'";
-                        DBHelper.Helper.ExecuteCommand(sql);
+                        YFC.DBHelper.Helper.ExecuteCommand(sql);
                     }
                 }
             }

@@ -74,7 +74,7 @@ namespace logSystem
             {
                 string userId = (txt_zh.Text ?? "").Replace("'", "''");
                 string password = (Security.convertCode(txt_pwd.Text) ?? "").Replace("'", "''");
-                object[] es = modelsBLL.getModels(typeof(modelUsers), " [UserID]='" + userId + "' and [Password]='" + password + "'");
+                object[] es = modelsBLL.getModels(typeof(modelUsers), " [UserID]='" + userId + "' and [Password]='" + password + "'", 0);
                 if (es.Length > 0)
                 {
                     rt.curUser = new modelUsers();

@@ -8,7 +8,6 @@ using YFC.DBHelper;
 using System.Net.NetworkInformation;
 using logSystem.Forms.UI;
 using System.Net.Mail;
-using YinSeTe.Tools;
 using logSystem.BLL;
 using logSystem.Model;
 using logSystem.Forms;
@@ -39,7 +38,7 @@ namespace logSystem
                     runtime.dbType = (PubEnum.dbType)Enum.Parse(typeof(PubEnum.dbType), config.DBType);
                     switch (runtime.dbType)
                     {
-                        case PubEnum.dbType.SQLServer:
+                        case PubEnum.dbType.SqlServer:
                             runtime.connStr = @"Data Source=" + config.ServerName + ";Initial Catalog=" + config.DatabaseName + ";Persist Security Info=True;User ID=" + config.UserID + ";Password='" + config.UserPass + @"'";
                             break;
                         case PubEnum.dbType.Access:
@@ -71,7 +70,7 @@ namespace logSystem
                     {
                         switch (runtime.dbType)
                         {
-                            case PubEnum.dbType.SQLServer:
+                            case PubEnum.dbType.SqlServer:
                                 dts = SQLDBHelper.ReturnStringScalar("select GETDATE()");
                                 runtime.serverTime = dts != "" ? DateTime.Parse(dts) : DateTime.Now;
                                 break;

@@ -135,7 +135,7 @@ namespace logSystem.Forms.UI
         string creatHDBH()
         {
             object modelBhgl = new modelBhgl { Bhdm = "SHKD" };
-            if (modelsBLL.getModel<modelBhgl>(ref modelBhgl, "Bhdm"))
+            if (modelsBLL.getModel(ref modelBhgl, "Bhdm"))
             {
                 role = (modelBhgl)modelBhgl;
                 return text.getRoleCode(role.Bhgz, role.Bhdqz);
@@ -184,7 +184,7 @@ namespace logSystem.Forms.UI
                 };
                 // Customers, default stations and the number rule are written only after the
                 // waybill insert succeeds.
-                if (modelsBLL.insert(model))
+                if (modelsBLL.insert(model, ""))
                 {
                     modelKh model2 = new modelKh
                     {

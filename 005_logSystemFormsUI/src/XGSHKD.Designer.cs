@@ -43,7 +43,7 @@ namespace logSystem.Forms.UI
             this.promptBox1 = new logSystem.Forms.UI.promptBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.button1 = new System.Windows.Forms.Button();
-            this.selectCity1 = new logSystem.Forms.UI.selectCity();
+            this.selectCity1 = new logSystem.Forms.selectCity();
             this.mouseDrag1 = new logSystem.Forms.UI.mouseDrag();
             this.groupPanel4 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.labelX34 = new DevComponents.DotNetBar.LabelX();
@@ -1470,7 +1470,7 @@ namespace logSystem.Forms.UI
 
         private void SHKD_Load(object sender, EventArgs e)
         {
-            this.HDTYLX_Comb.DataSource = System.Enum.GetNames(typeof(logSystem.PubEnum.TYLX));
+            this.HDTYLX_Comb.DataSource = System.Enum.GetNames(typeof(logSystem.Comm.PubEnum.TYLX));
             this.HDQSZ.Text = logSystem.Comm.Win32API.GetPrivateProfileString("货单配置", "起始站", "昆明", YFC.Client.RuntimeEnv.getInstance().iniPath);
             this.HDDDZ.Text = logSystem.Comm.Win32API.GetPrivateProfileString("货单配置", "到达站", "深圳", YFC.Client.RuntimeEnv.getInstance().iniPath);
         }
