@@ -76,22 +76,27 @@ namespace logSystem.Report
             doc.DefaultPageSettings.PaperSize = para.pageSizeName == "A5H" ? new PaperSize("A5H", 827, 583) : new PaperSize("A5", 583, 827);
             doc.DefaultPageSettings.Landscape = para.Landscape;
             doc.DefaultPageSettings.Margins = new Margins(para.marginLeft, para.marginRight, para.marginTop, para.marginButtom);
-            doc.PrintPage += (s, e) =>
-            {
-                float y = e.MarginBounds.Top + 20, x = e.MarginBounds.Left + 30;
-                using (Font title = new Font("WenQuanYi Zen Hei", 16, FontStyle.Bold))
-                using (Font body = new Font("WenQuanYi Zen Hei", type == rdlcType.开单小票 ? 9 : 10))
-                {
-                    e.Graphics.DrawString(Title, title, Brushes.Black, x, y);
-                    y += 40;
-                    foreach (string line in Lines())
-                    {
-                        e.Graphics.DrawString(line, body, Brushes.Black, x, y);
-                        y += body.GetHeight(e.Graphics) + 4;
-                    }
-                }
-            };
+            doc.PrintPage += (s, e) => Draw(e.Graphics, e.MarginBounds);
             return doc;
+        }
+
+        /// <summary>
+        /// 画一页：标题，下面逐行是货单内容
+        /// </summary>
+        public void Draw(Graphics g, Rectangle bounds)
+        {
+            float y = bounds.Top + 20, x = bounds.Left + 30;
+            using (Font title = new Font("WenQuanYi Zen Hei", 16, FontStyle.Bold))
+            using (Font body = new Font("WenQuanYi Zen Hei", type == rdlcType.开单小票 ? 9 : 10))
+            {
+                g.DrawString(Title, title, Brushes.Black, x, y);
+                y += 40;
+                foreach (string line in Lines())
+                {
+                    g.DrawString(line, body, Brushes.Black, x, y);
+                    y += body.GetHeight(g) + 4;
+                }
+            }
         }
 
         public string Title
