@@ -15,6 +15,7 @@ namespace logSystem
         {
             Text = "物流管理系统";
             IsMdiContainer = true;
+            ClientSize = new System.Drawing.Size(1000, 700);
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = menu;
             Controls.Add(menu);
