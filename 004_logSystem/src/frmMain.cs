@@ -16,7 +16,6 @@ namespace logSystem
             Text = "物流管理系统";
             IsMdiContainer = true;
             ClientSize = new System.Drawing.Size(1000, 700);
-            WindowState = FormWindowState.Maximized;
             MainMenuStrip = menu;
             Controls.Add(menu);
             RuntimeEnv.getInstance().mdiFormHwnd = Handle;

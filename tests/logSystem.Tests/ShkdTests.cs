@@ -150,5 +150,21 @@ namespace logSystem.Tests
             Assert.Equal("深圳", to.Text);
             f.Close();
         }
+
+        [Fact]
+        public void DraggingThePanelMovesTheForm()
+        {
+            Db.UseLocal();
+            SHKD f = new SHKD();
+            f.Show();
+            Control panel = Ui.Get<Control>(f, "groupPanel1");
+            System.Drawing.Point at = f.Location;
+            Ui.Call(panel, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Ui.Call(panel, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 40, 25, 0));
+            Assert.Equal(new System.Drawing.Point(at.X + 30, at.Y + 15), f.Location);
+            Ui.Call(panel, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 90, 90, 0));
+            Assert.Equal(new System.Drawing.Point(at.X + 30, at.Y + 15), f.Location);
+            f.Close();
+        }
     }
 }
