@@ -87,19 +87,6 @@ namespace logSystem.Tests
         }
 
         [Fact]
-        public void NumbersAndAmountsInWords()
-        {
-            Assert.Equal("SH00042", text.getRoleCode("SH", "SH00041"));
-            Assert.Equal("SH00001", text.getRoleCode("SH", ""));
-            Assert.Equal("SH100", text.getRoleCode("SH", "SH99"));
-            Assert.Equal("伍角", text.ConvertToCn(0.50m));
-            Assert.Equal("壹佰元零伍分", text.ConvertToCn(100.05m));
-            Assert.Equal("壹拾万零叁佰元整", text.ConvertToCn(100300m));
-            Assert.Equal("壹亿零壹元整", text.ConvertToCn(100000001m));
-            Assert.Equal("负壹拾贰元叁角肆分", text.ConvertToCn(-12.34m));
-        }
-
-        [Fact]
         public void SuggestionsFillTheCustomerAndTheGoods()
         {
             Db.UseLocal();

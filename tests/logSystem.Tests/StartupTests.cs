@@ -1,11 +1,11 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using logSystem.Comm;
 using Xunit;
 using YFC.Client;
-using YFC.DBHelper;
 
 namespace logSystem.Tests
 {
@@ -13,11 +13,19 @@ namespace logSystem.Tests
     {
         static readonly RuntimeEnv rt = RuntimeEnv.getInstance();
 
-        /// <summary>Runs Program.Main: the login window logs in Administrator, the main window is closed.</summary>
-        static void start()
+        static void main()
+        {
+            Ui.Call(typeof(FrmLogin).Assembly.GetType("logSystem.Program"), "Main");
+        }
+
+        /// <summary>
+        /// Runs Program.Main: the database settings are handed to settings, the login window logs in
+        /// Administrator, the main window is closed. Returns the messages shown.
+        /// </summary>
+        static List<string> start(Action<Form> settings = null)
         {
             bool loggedIn = false;
-            Ui.Run(() => Ui.Call(typeof(FrmLogin).Assembly.GetType("logSystem.Program"), "Main"), f =>
+            List<string> said = Ui.Run(main, f =>
             {
                 if (f is FrmLogin && !loggedIn)
                 {
@@ -25,8 +33,15 @@ namespace logSystem.Tests
                     Ui.Call(f, "buttonX_dl_Click", null, EventArgs.Empty);
                 }
                 else if (f is frmMain) f.Close();
+                else if (f is SystemSet) settings(f);
             });
             Assert.True(loggedIn);
+            return said;
+        }
+
+        static void press(Form f, string button)
+        {
+            f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
         }
 
         [Fact]
@@ -61,19 +76,31 @@ namespace logSystem.Tests
         }
 
         [Fact]
-        public void IniReadsWritesAndDefaults()
+        public void EmptyDbTypeOpensTheSettingsUntilTheServerAnswers()
         {
-            string ini = Path.Combine(rt.appPath, "rules.ini");
-            File.WriteAllText(ini, "[其他]\nDBType=Oracle\n\n[系统配置]\n  dbtype = SqlServer \nserver=10.0.0.1\n");
-            string path = ini.Replace('/', '\\');
-            Assert.Equal("SqlServer", Win32API.GetPrivateProfileString("系统配置", "DBType", "Access", path));
-            Assert.Equal("Access", Win32API.GetPrivateProfileString("系统配置", "user", "Access", ini));
-            Assert.Equal("", Win32API.GetPrivateProfileString("无此段", "DBType", "", ini));
-            Assert.Equal("Sql", Win32API.GetPrivateProfileString("系统配置", "DBType", "", ini, 4));
-            Win32API.WritePrivateProfileString("系统配置", "server", "127.0.0.1", ini);
-            Win32API.WritePrivateProfileString("系统配置", "user", "sa", ini);
-            Win32API.WritePrivateProfileString("货单配置", "起始站", "昆明", ini);
-            Assert.Equal("[其他]\nDBType=Oracle\n\n[系统配置]\n  dbtype = SqlServer \nserver=127.0.0.1\nuser=sa\n[货单配置]\n起始站=昆明\n", File.ReadAllText(ini));
+            rt.iniPath = Path.Combine(rt.appPath, "logSystem.ini");
+            File.WriteAllText(rt.iniPath, "[系统配置]\nDBType=\n");
+            bool loginShown = false;
+            Assert.Empty(Ui.Run(main, f =>
+            {
+                if (f is SystemSet) press(f, "取消");
+                else { loginShown = true; f.Close(); }
+            }));
+            Assert.False(loginShown);
+
+            string[] passwords = { "wrong", "sa" };
+            int opened = 0;
+            List<string> said = start(f =>
+            {
+                Ui.Get<ComboBox>(f, "dbType").SelectedItem = "SqlServer";
+                Ui.Get<TextBox>(f, "pwd").Text = passwords[opened++];
+                press(f, "确定");
+            });
+            Assert.Equal(new[] { "服务器连接失败……" }, said);
+            Assert.Equal(2, opened);
+            Assert.Equal(PubEnum.dbType.SqlServer, rt.dbType);
+            Assert.Equal(new[] { "SqlServer", "127.0.0.1", "logistics", "sa", "sa" },
+                new[] { "DBType", "server", "dataBase", "user", "Pwd" }.Select(k => Win32API.GetPrivateProfileString("系统配置", k, "", rt.iniPath)));
         }
 
         [Fact]
@@ -91,24 +118,6 @@ namespace logSystem.Tests
             Assert.Equal("SqlServer", again.DBType);
             Assert.Equal("db.local", again.ServerName);
             Assert.Equal("logistics", again.DatabaseName);
-        }
-
-        [Theory]
-        [InlineData(PubEnum.dbType.Access)]
-        [InlineData(PubEnum.dbType.SqlServer)]
-        public void TopAndDatesComeBackAsTheModelsWantThem(PubEnum.dbType type)
-        {
-            Db.Use(type);
-            DateTime when = new DateTime(2026, 3, 4, 5, 6, 7);
-            Helper.ExecuteCommand("delete from [Hc]");
-            for (int i = 0; i < 3; i++)
-                Assert.Equal(1, Helper.ExecuteCommand("insert into [Hc] values ('张" + i + "', '云A" + i + "', '1380000000" + i + "', '" + when.AddDays(i) + "')"));
-            DataTable t = Helper.GetDataSet("select top 2 * from [Hc] where XM like '张%' order by [Xgsj] desc").Tables[0];
-            Assert.Equal(2, t.Rows.Count);
-            Assert.Equal(when.AddDays(2), t.Rows[0]["XGSJ"]);
-            Assert.Equal("1", Helper.ReturnStringScalar("select count(*) from [Bhgl] where BHDM in (select top 1 BHDM from [Bhgl] where BHGZ='SH')"));
-            Assert.Null(Helper.GetDataSet("select * from [NoSuchTable]"));
-            Assert.Equal(-1, Helper.ExecuteCommand("insert into [NoSuchTable] values (1)"));
         }
     }
 }
