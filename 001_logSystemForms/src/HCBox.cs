@@ -171,14 +171,14 @@ namespace logSystem.Forms
         {
             // Always lists names, whatever showType an earlier call used.
             getList(ref nowBox, nowBox.Text,0);
-            this.Visible = true;
+            this.Visible = listBox.Items.Count > 0;
         }
 
         private void nowBox_TextClick(object sender, EventArgs e)
         {
             nowBox.Text = "";
             getList(ref nowBox, nowBox.Text,0);
-            this.Visible = true;
+            this.Visible = listBox.Items.Count > 0;
         }
 
         private void listBox_KeyUp(object sender, KeyEventArgs e)

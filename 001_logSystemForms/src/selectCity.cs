@@ -138,9 +138,9 @@ namespace logSystem.Forms
             {
                 mp.Add((modelProvince)x);
             }
-            combProvince.DataSource = mp;
             combProvince.DisplayMember = "name";
             combProvince.ValueMember = "code";
+            combProvince.DataSource = mp;
         }
         public void combProvince_SelectedValueChanged(object sender, EventArgs e)
         {
@@ -155,9 +155,9 @@ namespace logSystem.Forms
                     mc.Add((modelCity)x);
                 }
                 // Replacing the city list resets its selection to the placeholder at index 0.
-                combCity.DataSource = mc;
                 combCity.DisplayMember = "name";
                 combCity.ValueMember = "code";
+                combCity.DataSource = mc;
                 // Raised after the city list is rebuilt, so a subscriber already sees the new
                 // cities.
                 if (OnDataChangeEvent != null)
@@ -190,9 +190,9 @@ namespace logSystem.Forms
                 {
                     ma.Add((modelArea)x);
                 }
-                combArea.DataSource = ma;
                 combArea.DisplayMember = "name";
                 combArea.ValueMember = "code";
+                combArea.DataSource = ma;
                 if (OnDataChangeEvent != null)
                     this.OnDataChangeEvent(sender, new DataChangeEventArgs { data = combCity.Text, code = combCity.SelectedValue.ToString() });
             }

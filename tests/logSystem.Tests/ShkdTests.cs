@@ -129,12 +129,16 @@ namespace logSystem.Tests
             Ui.Call(f, "Where_Click", to, EventArgs.Empty);
             Assert.True(Ui.Get<Panel>(f, "panel1").Visible);
             logSystem.Forms.selectCity picker = Ui.Get<logSystem.Forms.selectCity>(f, "selectCity1");
+            System.Collections.Generic.List<string> codes = new System.Collections.Generic.List<string>();
+            picker.OnDataChangeEvent += (s, e) => codes.Add(e.code);
             picker.initProvince();
             ComboBox province = Ui.Get<ComboBox>(picker, "combProvince"), city = Ui.Get<ComboBox>(picker, "combCity");
             province.SelectedValue = "440000";
             Assert.Equal("广东", to.Text);
             city.SelectedValue = "440300";
             Assert.Equal("深圳", to.Text);
+            Assert.Equal(new[] { "440000", "440300" }, codes);
+            Assert.Equal(3, Ui.Get<ComboBox>(picker, "combArea").Items.Count);
             f.Close();
         }
 
