@@ -248,7 +248,8 @@ namespace logSystem.BLL
                     }
                     catch
                     {
-                        if (value.ToString() == "0") item.SetValue(model, false, null);
+                        if (item.PropertyType != typeof(bool)) item.SetValue(model, Convert.ChangeType(value, item.PropertyType), null);
+                        else if (value.ToString() == "0") item.SetValue(model, false, null);
                         else item.SetValue(model, true, null);
                     }
                 }
@@ -268,6 +269,7 @@ namespace logSystem.BLL
             string table = t.Name.Replace("model", "");
             DataSet dsres = YFC.DBHelper.Helper.GetDataSet("select" + (top > 0 ? " top " + top : "") + " * from " + table + (whereStr == "" ? "" : " where " + whereStr));
             List<object> lstres = new List<object>();
+            if (dsres == null) return lstres.ToArray();
             foreach (DataRow dr in dsres.Tables[0].Rows)
             {
                 object model = Activator.CreateInstance(t);
@@ -289,7 +291,8 @@ namespace logSystem.BLL
                     }
                     catch
                     {
-                        if (value.ToString() == "0") item.SetValue(model, false, null);
+                        if (item.PropertyType != typeof(bool)) item.SetValue(model, Convert.ChangeType(value, item.PropertyType), null);
+                        else if (value.ToString() == "0") item.SetValue(model, false, null);
                         else item.SetValue(model, true, null);
                     }
                 }
