@@ -20,7 +20,6 @@ namespace logSystem
         {
             InitializeComponent();
 
-            CheckForIllegalCrossThreadCalls = false;
             BackColor = Color.FromArgb(150, 180, 210);
             TransparencyKey = Color.FromArgb(150, 180, 210);
             this.txt_zh.GotFocus += new EventHandler(txt_Focus);
@@ -69,6 +68,8 @@ namespace logSystem
 
         private void logionThread()
         {
+            // 登录线程把窗口上的工作交回窗口线程
+            if (InvokeRequired) { Invoke(new ThreadStart(logionThread)); return; }
             RuntimeEnv rt = RuntimeEnv.getInstance();
             try
             {
@@ -106,7 +107,11 @@ namespace logSystem
                 }
             }
             catch (Exception ex)
-            { CommFun.writeLog(ex.Message, "logionThread"); }
+            {
+                CommFun.writeLog(ex.Message, "logionThread");
+                panelLoading.Visible = false;
+                buttonX_dl.Enabled = true;
+            }
 
         }
 

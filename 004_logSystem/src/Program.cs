@@ -47,8 +47,13 @@ namespace logSystem
                             string oldAccessFile2 = runtime.appPath + @"\AllUser\default.db";
                             if (File.Exists(oldAccessFile))
                             {
-                                File.Delete(oldAccessFile1);
-                                File.Copy(oldAccessFile, oldAccessFile1);
+                                // 系统目录里的备份写不进（无管理员权限）时照常启动
+                                try
+                                {
+                                    File.Delete(oldAccessFile1);
+                                    File.Copy(oldAccessFile, oldAccessFile1);
+                                }
+                                catch (Exception ex) { CommFun.writeLog(ex.Message, "Program.main()"); }
                             }
                             else
                             {

@@ -37,6 +37,37 @@ namespace logSystem.Tests
             Assert.Equal("管理员", rt.curUser.Username);
         }
 
+        /// <summary>Shows f, presses 登录 and lets the window run until done or ten seconds pass.</summary>
+        static bool press(FrmLogin f, Func<bool> done)
+        {
+            f.Show();
+            Ui.Call(f, "buttonX_dl_Click", null, EventArgs.Empty);
+            for (DateTime end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+            return done();
+        }
+
+        [Fact]
+        public void TheButtonLogsInOnTheWindowsThread()
+        {
+            Db.UseLocal();
+            FrmLogin f = new FrmLogin();
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try { Assert.True(press(f, () => f.IsDisposed)); }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
+        }
+
+        [Fact]
+        public void AFailedDatabaseGivesTheButtonBack()
+        {
+            Db.UseLocal();
+            rt.connStr = "Provider = Microsoft.Jet.OLEDB.4.0;Data Source=/no/such/folder/log.bin";
+            FrmLogin f = new FrmLogin();
+            Assert.True(press(f, () => Ui.Get<Control>(f, "buttonX_dl").Enabled));
+            Assert.False(Ui.Get<Control>(f, "panelLoading").Visible);
+            f.Close();
+        }
+
         [Fact]
         public void LoginWritesBackIpTimeCountAndAccount()
         {

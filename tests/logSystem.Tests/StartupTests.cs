@@ -61,6 +61,11 @@ namespace logSystem.Tests
             Assert.True(File.Exists(Path.Combine(rt.appPath, "AllUser", "log.bin")));
             Assert.EndsWith(@"\AllUser\log.bin", rt.connStr);
             Assert.Equal("Administrator", rt.curUser.Userid);
+
+            // The next start backs log.bin up in the system folder; where it may not write there, it starts all the same.
+            Directory.CreateDirectory("/YNSDNWLH.db");
+            try { Assert.Empty(start()); }
+            finally { Directory.Delete("/YNSDNWLH.db"); }
         }
 
         [Fact]
