@@ -129,8 +129,8 @@ namespace logSystem.Forms.UI
 
         modelBhgl role;
         /// <summary>
-        /// role is assigned only here, and only when the "SHKD" numbering row is found. Otherwise
-        /// the number falls back to "00001".
+        /// role is assigned here when the "SHKD" numbering row is found. Otherwise the number falls
+        /// back to "00001", and the first save creates the row with an empty prefix.
         /// </summary>
         string creatHDBH()
         {
@@ -206,6 +206,7 @@ namespace logSystem.Forms.UI
                     Win32API.WritePrivateProfileString("货单配置", "起始站", this.HDQSZ.Text, RuntimeEnv.getInstance().iniPath);
                     Win32API.WritePrivateProfileString("货单配置", "到达站", this.HDDDZ.Text, RuntimeEnv.getInstance().iniPath);
                     //改变控码规则标记
+                    if (role == null) role = new modelBhgl { Bhdm = "SHKD", Bhgz = "" };
                     role.Bhdqz = model.Hdbh;
                     modelsBLL.save(role, "BHDM");
                     //打印
@@ -520,6 +521,7 @@ namespace logSystem.Forms.UI
             catch (Exception ex)
             {
                 CommFun.writeLog(ex.Message, "SHKD.buttonX3_Click");
+                MessageBox.Show("操作异常啦!", "提示");
             }
 
         }

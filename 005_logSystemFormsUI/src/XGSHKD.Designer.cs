@@ -1347,6 +1347,10 @@ namespace logSystem.Forms.UI
         }
 
         /// <summary>
+        /// 装载的货单（修改时保留其开单员、收货部门和开单时间）
+        /// </summary>
+        private logSystem.Model.modelHd modeHD;
+        /// <summary>
         /// 装载货单信息
         /// </summary>
         /// <param name="bh"></param>
@@ -1354,7 +1358,7 @@ namespace logSystem.Forms.UI
         public bool LoadData(string bh)
         {
             // 默认数据
-            logSystem.Model.modelHd modeHD = new logSystem.Model.modelHd();
+            modeHD = new logSystem.Model.modelHd();
             modeHD.Hdbh = bh;
             object obj = modeHD;
             // 调取数据
@@ -1383,6 +1387,9 @@ namespace logSystem.Forms.UI
                 this.HDTF.Text = modeHD.Hdtf.ToString("0.00");
                 this.HDHF.Text = modeHD.Hdhf.ToString("0.00");
                 this.HDFYHJ.Text = modeHD.Hdfyhj.ToString("0.00");
+                this.HDFYHJ_Chinese.Text = YFC.text.ConvertToCn(modeHD.Hdfyhj);
+                this.HDBJJE_Chinese.Text = YFC.text.ConvertToCn(modeHD.Hdbjje);
+                this.HDBZ.Text = modeHD.Hdbz;
                 this.HDSFHD.Checked = modeHD.Hdsfyhd;
                 this.HDSFSH.Checked = modeHD.Hdsfsh;
                 return true;
@@ -1471,6 +1478,9 @@ namespace logSystem.Forms.UI
         private void SHKD_Load(object sender, EventArgs e)
         {
             this.HDTYLX_Comb.DataSource = System.Enum.GetNames(typeof(logSystem.Comm.PubEnum.TYLX));
+            // 已装载的货单保留自己的托运类型和站点，配置的站点只用于空单
+            this.HDTYLX_Comb.SelectedIndex = modeHD.Hdtylx;
+            if (this.HDBH.Text != "") return;
             this.HDQSZ.Text = logSystem.Comm.Win32API.GetPrivateProfileString("货单配置", "起始站", "昆明", YFC.Client.RuntimeEnv.getInstance().iniPath);
             this.HDDDZ.Text = logSystem.Comm.Win32API.GetPrivateProfileString("货单配置", "到达站", "深圳", YFC.Client.RuntimeEnv.getInstance().iniPath);
         }
@@ -1483,7 +1493,6 @@ namespace logSystem.Forms.UI
         private void buttonSave_Click(object sender, EventArgs e)
         {
             if (!checkInput()) return;
-            DateTime tServerTime = logSystem.BLL.BLLFunction.getServerTime();
             try
             {
                 logSystem.Model.modelHd modelHD = new logSystem.Model.modelHd();
@@ -1514,9 +1523,9 @@ namespace logSystem.Forms.UI
                 modelHD.Hdbz = this.HDBZ.Text;
                 modelHD.Hdsfsh = this.HDSFSH.Checked;
                 modelHD.Hdsfyhd = this.HDSFHD.Checked;
-                modelHD.Hdkdy = YFC.Client.RuntimeEnv.getInstance().curUser.Id;
-                modelHD.Hdshbm = YFC.Client.RuntimeEnv.getInstance().curUser.Department;
-                modelHD.Hdkdsj = tServerTime;
+                modelHD.Hdkdy = this.modeHD.Hdkdy;
+                modelHD.Hdshbm = this.modeHD.Hdshbm;
+                modelHD.Hdkdsj = this.modeHD.Hdkdsj;
                 if (logSystem.BLL.modelsBLL.update(modelHD, "HDBH"))
                 {
                     //往客户资料表 插入数据
@@ -1836,6 +1845,7 @@ namespace logSystem.Forms.UI
             catch (Exception e1)
             {
                 YFC.CommFun.writeLog(e1.Message, "XGSHKD.buttonX3_Click");
+                MessageBox.Show("操作异常啦!", "提示");
             }
         }
     }

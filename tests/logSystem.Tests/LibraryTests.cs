@@ -109,14 +109,17 @@ namespace logSystem.Tests
             string number = Ui.Get<TextBox>(f, "HDBH").Text;
             Ui.Run(() => Ui.Call(f, "buttonSave_Click", Ui.Get<Control>(f, "buttonX1"), EventArgs.Empty));
             f.Close();
+            Win32API.WritePrivateProfileString("货单配置", "起始站", "大理", YFC.Client.RuntimeEnv.getInstance().iniPath);
 
             XGSHKD edit = new XGSHKD(number);
             edit.Show();
-            Assert.Equal(new[] { "电视机", "张三", "117.00", "2" },
-                new[] { "HDMC", "HDTYR", "HDFYHJ", "HDSL" }.Select(n => Ui.Get<TextBox>(edit, n).Text).ToArray());
+            Assert.Equal(new[] { "电视机", "张三", "117.00", "2", "昆明", "深圳", "易碎" },
+                new[] { "HDMC", "HDTYR", "HDFYHJ", "HDSL", "HDQSZ", "HDDDZ", "HDBZ" }.Select(n => Ui.Get<TextBox>(edit, n).Text).ToArray());
+            Assert.Equal(1, Ui.Get<ComboBox>(edit, "HDTYLX_Comb").SelectedIndex);
             Ui.Get<TextBox>(edit, "HDMC").Text = "冰箱";
             Assert.Equal(new[] { "操作成功!" }, Ui.Run(() => Ui.Call(edit, "buttonSave_Click", Ui.Get<Control>(edit, "buttonX1"), EventArgs.Empty)));
-            Assert.Equal("冰箱", Helper.ReturnStringScalar("select HDMC from [HD] where HDBH='" + number + "'"));
+            DataRow saved = Helper.GetDataSet("select HDMC, HDQSZ, HDTYLX, HDBZ from [HD] where HDBH='" + number + "'").Tables[0].Rows[0];
+            Assert.Equal(new object[] { "冰箱", "昆明", "1", "易碎" }, saved.ItemArray.Select(v => (object)v.ToString()).ToArray());
             Ui.Get<closeBtn>(edit, "closeBtn1").btn.PerformClick();
             Assert.True(edit.IsDisposed);
 

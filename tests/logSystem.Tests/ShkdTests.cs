@@ -62,6 +62,18 @@ namespace logSystem.Tests
         }
 
         [Fact]
+        public void WithoutANumberRuleTheFirstSaveStartsOne()
+        {
+            Db.UseLocal();
+            YFC.DBHelper.Helper.ExecuteCommand("delete from [Bhgl]");
+            SHKD f = filled();
+            Assert.Equal("00001", box(f, "HDBH").Text);
+            Assert.Equal(new[] { "操作成功!" }, Ui.Run(() => Ui.Call(f, "buttonSave_Click", Ui.Get<Control>(f, "buttonX1"), EventArgs.Empty)));
+            Assert.Equal("00002", box(f, "HDBH").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void TotalIsTheFourFeesAndToPayIsTotalLessPaid()
         {
             Db.UseLocal();
