@@ -37,7 +37,7 @@ namespace logSystem.BLL
                     else
                     {
                         sql = "update [PZZC] set [PZZT]=" +
-                              0 +
+                              (int)PubEnum.PZZT.暂存 +
                               " where PZBH='" +
                               safePzbh +
                               "'";

@@ -231,7 +231,7 @@ namespace logSystem.Forms.UI
 
 
                     MessageBox.Show("操作成功!", "提示");
-                    Win32API.PostMessage(RuntimeEnv.getInstance().mdiFormHwnd, 2305, "", "");
+                    Win32API.PostMessage(RuntimeEnv.getInstance().mdiFormHwnd, userMessges.WM_Show_PZZC, "", "");
                     // Sender, receiver and goods stay filled; only quantities and charges are
                     // reset before a new number is drawn.
                     initInput(false);

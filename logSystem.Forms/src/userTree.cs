@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using logSystem.BLL;
+using logSystem.Comm;
 using logSystem.Model;
 
 namespace logSystem.Forms
@@ -29,7 +30,7 @@ namespace logSystem.Forms
                 // This department and its staff never appear; its Bmjb 1 children drop too, as
                 // their parent is not found.
                 if (bm.Bmmc == "系统管理") continue;
-                if (bm.Bmjb == 0)  //一级菜单
+                if (bm.Bmjb == (int)PubEnum.BMJB.一级部门)  //一级菜单
                 {
                     TreeNode t0 = treeViewUsers.Nodes.Add("BM" + bm.Bmid, bm.Bmmc,0,0);
                     foreach (modelUsers y in allUser)
@@ -55,7 +56,7 @@ namespace logSystem.Forms
             foreach (object x in m)
             {
                 modelBm bm = (modelBm)x;
-                if (bm.Bmjb == 1)
+                if (bm.Bmjb == (int)PubEnum.BMJB.二级部门)
                 {
                     TreeNode[] t0 = treeViewUsers.Nodes.Find("BM" + bm.Bmsjid, true); //查找父节点
                     if (t0.Length == 0) continue;
