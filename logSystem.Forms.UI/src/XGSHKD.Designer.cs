@@ -1225,7 +1225,7 @@ namespace logSystem.Forms.UI
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "收获开单";
-            this.Load += new System.EventHandler(this.SHKD_Load);
+            this.Load += new System.EventHandler(this.XGSHKD_Load);
             this.groupPanel1.ResumeLayout(false);
             this.groupPanel1.PerformLayout();
             this.panel1.ResumeLayout(false);
@@ -1475,7 +1475,7 @@ namespace logSystem.Forms.UI
             }
         }
 
-        private void SHKD_Load(object sender, EventArgs e)
+        private void XGSHKD_Load(object sender, EventArgs e)
         {
             this.HDTYLX_Comb.DataSource = System.Enum.GetNames(typeof(logSystem.Comm.PubEnum.TYLX));
             // 已装载的货单保留自己的托运类型和站点，配置的站点只用于空单
@@ -1607,7 +1607,7 @@ namespace logSystem.Forms.UI
                     serchCol =  new string[]{"KHXM"}, 
                     showCols = "KHXM,KHDH",
                     orderCol = "KHZHXDSJ",
-                    whereStr = "KHLB=" + 0.ToString()
+                    whereStr = "KHLB=0"
                 };
                 this.promptBox1.InitList(ref tBox, tInfor);
             }
@@ -1619,7 +1619,7 @@ namespace logSystem.Forms.UI
                     serchCol = new string[] { "KHXM" },
                     showCols = "KHXM,KHDH,KHLXDZ",
                     orderCol = "KHZHXDSJ",
-                    whereStr = "KHLB=" + 1.ToString()
+                    whereStr = "KHLB=1"
                 };
                 this.promptBoxSHR.InitList(ref tBox, tInfor);
             }
