@@ -33,8 +33,7 @@ namespace logSystem
 
         private void txt_Focus(object sender, EventArgs e)
         {
-            TextBox obj = (TextBox)sender;
-            obj.SelectAll();
+            ((TextBox)sender).SelectAll();
         }
 
         private void buttonX_close_Click(object sender, EventArgs e)
@@ -78,7 +77,6 @@ namespace logSystem
                 object[] es = modelsBLL.getModels(typeof(modelUsers), " [UserID]='" + userId + "' and [Password]='" + password + "'", 0);
                 if (es.Length > 0)
                 {
-                    rt.curUser = new modelUsers();
                     rt.curUser = (modelUsers)es[0];
 
                     Win32API.WritePrivateProfileString("系统配置", "员工ID", rt.curUser.Userid, RuntimeEnv.getInstance().iniPath);
@@ -89,7 +87,7 @@ namespace logSystem
                         Application.DoEvents();
                         ((frmMain)Owner).loadMenu();
                     }
-                    LocationInfor appip = new LocationInfor();
+                    new LocationInfor();
                     rt.curUser.Loginip = LocationInfor.ip; rt.curUser.Logintime = DateTime.Now;
                     rt.curUser.Logintimes += 1;
                     modelsBLL.update(rt.curUser, "Id");
