@@ -276,8 +276,7 @@ namespace logSystem.BLL
                 foreach (PropertyInfo item in t.GetProperties())
                 {
                     object value = dr[item.Name];
-                    Type type = value.GetType();
-                    if (type == typeof(System.DBNull))
+                    if (value.GetType() == typeof(System.DBNull))
                     {
                         try
                         {
@@ -317,7 +316,7 @@ namespace logSystem.BLL
                     return string.Format("'{0}'", value);
                 }
                 else
-                    return string.Format("NULL");
+                    return "NULL";
             }
             else if (type == "boolean" || type == "bool")
             {

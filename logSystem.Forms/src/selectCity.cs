@@ -104,10 +104,8 @@ namespace logSystem.Forms
         /// </summary>
         public class DataChangeEventArgs : EventArgs
         {
-            private string _data;
-            private string _code;
-            public string data { get => _data; set => _data = value; }
-            public string code { get => _code; set => _code = value; }
+            public string data { get; set; }
+            public string code { get; set; }
         }
 
         /// <summary>
