@@ -42,32 +42,32 @@ namespace logSystem
                             runtime.connStr = @"Data Source=" + config.ServerName + ";Initial Catalog=" + config.DatabaseName + ";Persist Security Info=True;User ID=" + config.UserID + ";Password='" + config.UserPass + @"'";
                             break;
                         case PubEnum.dbType.Access:
-                            string oldAccessFile = runtime.appPath + @"\AllUser\log.bin";
-                            string oldAccessFile1 = Environment.SystemDirectory + @"\YNSDNWLH.db";
-                            string oldAccessFile2 = runtime.appPath + @"\AllUser\default.db";
-                            if (File.Exists(oldAccessFile))
+                            string accessFile = runtime.appPath + @"\AllUser\log.bin";
+                            string backupAccessFile = Environment.SystemDirectory + @"\YNSDNWLH.db";
+                            string defaultAccessFile = runtime.appPath + @"\AllUser\default.db";
+                            if (File.Exists(accessFile))
                             {
                                 // 系统目录里的备份写不进（无管理员权限）时照常启动
                                 try
                                 {
-                                    File.Delete(oldAccessFile1);
-                                    File.Copy(oldAccessFile, oldAccessFile1);
+                                    File.Delete(backupAccessFile);
+                                    File.Copy(accessFile, backupAccessFile);
                                 }
                                 catch (Exception ex) { CommFun.writeLog(ex.Message, "Program.main()"); }
                             }
                             else
                             {
-                                if (File.Exists(oldAccessFile1))
-                                    File.Copy(oldAccessFile1, oldAccessFile);
-                                else if (File.Exists(oldAccessFile2))
-                                    File.Copy(oldAccessFile2, oldAccessFile);
+                                if (File.Exists(backupAccessFile))
+                                    File.Copy(backupAccessFile, accessFile);
+                                else if (File.Exists(defaultAccessFile))
+                                    File.Copy(defaultAccessFile, accessFile);
                                 else
                                 {
                                     MessageBox.Show("本地数据库初始化失败！请联系客服（QQ:100000）", "提示");
                                     return;
                                 }
                             }
-                            runtime.connStr = "Provider = Microsoft.Jet.OLEDB.4.0;Data Source=" + oldAccessFile;
+                            runtime.connStr = "Provider = Microsoft.Jet.OLEDB.4.0;Data Source=" + accessFile;
                             break;
                     }
                     string dts = "";
