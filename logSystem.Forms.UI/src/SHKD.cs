@@ -134,10 +134,10 @@ namespace logSystem.Forms.UI
         /// </summary>
         string creatHDBH()
         {
-            object modelBhgl = new modelBhgl { Bhdm = "SHKD" };
-            if (modelsBLL.getModel(ref modelBhgl, "Bhdm"))
+            object bhgl = new modelBhgl { Bhdm = "SHKD" };
+            if (modelsBLL.getModel(ref bhgl, "Bhdm"))
             {
-                role = (modelBhgl)modelBhgl;
+                role = (modelBhgl)bhgl;
                 return text.getRoleCode(role.Bhgz, role.Bhdqz);
             }
             else return "00001";
